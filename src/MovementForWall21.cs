@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves a wall back and forth along its own forward axis at 5 units per second. It turns around at
+/// local z 12.5 and 6.81.
+/// </summary>
+public class MovementForWall21 : MonoBehaviour {
+	public bool goForward;
+	public bool goBack = true;
+	void Start () {
+
+	}
+	void Update () {
+		if (transform.localPosition.z > 12.5f) {
+			goBack = true;
+			goForward = false;
+		}
+		if (transform.localPosition.z < 6.81f) {
+			goForward = true;
+			goBack = false;
+		}
+
+		if (goForward == true) {
+			// The direction is chosen in local space but applied in world space, so the limits
+			// only hold while the parent does not rotate this axis away.
+			transform.position += transform.forward * Time.deltaTime * 5f;		
+		}
+		if (goBack == true) {
+			transform.position -= transform.forward * Time.deltaTime * 5f;		
+		}
+	}
+}

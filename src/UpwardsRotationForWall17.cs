@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Tumbles about its local X at speed degrees per second.
+/// </summary>
+public class UpwardsRotationForWall17 : MonoBehaviour {
+
+	public float speed = 30;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		transform.Rotate(Vector3.right, speed * Time.deltaTime);
+	}
+
+}
