@@ -278,9 +278,7 @@ CoinSound.Play ();
 			Coin28.SetActive (false);
 		}
 
-		// Completion is checked at 27 although 28 coins are listed, so the level finishes one coin
-		// before all are taken.
-		if (coins == 27) {
+		if (coins == 28) {
 			LevelCompleted.Play ();
 		}
 
@@ -340,11 +338,11 @@ nextLevelButton.SetActive (false);
 		startPos1 = gameObject.transform.position;
 }
 	/// <summary>
-	/// The completion block runs every frame while coins stays at 27, so the pref write and
+	/// The completion block runs every frame while coins stays at 28, so the pref write and
 	/// achievement report repeat until the scene changes.
 	/// </summary>
 	void Update () {
-		if (coins == 27) {
+		if (coins == 28) {
 			GameObject.Find("ZoomOutButton").GetComponent<Button> ().interactable = false;
 			GameObject.Find("ZoomInButton").GetComponent<Button> ().interactable = false;
 			Paused = true;
