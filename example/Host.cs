@@ -173,7 +173,9 @@ public static class Host
                     Engine.Collide(cube, Get(words[1]));
                 break;
             case "type":
-                Get(words[1]).GetComponent<InputField>().text = string.Join(" ", words.Skip(2));
+                var input = Get(words[1]).GetComponent<InputField>();
+                if (input != null)
+                    input.text = string.Join(" ", words.Skip(2));
                 break;
             case "show":
                 foreach (var o in Engine.Objects)
@@ -206,7 +208,14 @@ public static class Host
             Console.WriteLine("no handler " + handler + " in this scene");
             return;
         }
-        method.Invoke(script, method.GetParameters().Length == 1 ? new object[] { argument } : new object[0]);
+        try
+        {
+            method.Invoke(script, method.GetParameters().Length == 1 ? new object[] { argument } : new object[0]);
+        }
+        catch (TargetInvocationException e)
+        {
+            Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+        }
     }
 
     static string Describe(GameObject o)

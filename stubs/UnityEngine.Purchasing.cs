@@ -11,7 +11,7 @@ namespace UnityEngine.Purchasing
     public enum ProductType { Consumable, NonConsumable, Subscription }
     public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
     public enum PurchaseProcessingResult { Complete, Pending }
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
+    public enum PurchaseFailureReason { PurchasingUnavailable, UserCancelled, PaymentDeclined, Unknown }
 
     public interface IStoreListener
     {
@@ -27,14 +27,12 @@ namespace UnityEngine.Purchasing
         void InitiatePurchase(Product product);
     }
 
-    public interface IStoreExtension { }
-
     public interface IExtensionProvider
     {
-        T GetExtension<T>() where T : IStoreExtension;
+        T GetExtension<T>();
     }
 
-    public interface IAppleExtensions : IStoreExtension
+    public interface IAppleExtensions
     {
         void RestoreTransactions(Action<bool> callback);
     }
@@ -60,7 +58,6 @@ namespace UnityEngine.Purchasing
     {
         public string id { get; internal set; }
         public string storeSpecificId { get; internal set; }
-        public ProductType type { get; internal set; }
     }
 
     public class Product
@@ -100,7 +97,7 @@ namespace UnityEngine.Purchasing
         {
             string storeId = null;
             storeIDs?.byStore.TryGetValue(GooglePlay.Name, out storeId);
-            products[id] = new ProductDefinition { id = id, storeSpecificId = storeId ?? id, type = type };
+            products[id] = new ProductDefinition { id = id, storeSpecificId = storeId ?? id };
             return this;
         }
     }
@@ -137,7 +134,7 @@ namespace UnityEngine.Purchasing
                     listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
             }
 
-            public T GetExtension<T>() where T : IStoreExtension => default;
+            public T GetExtension<T>() => default;
         }
     }
 }

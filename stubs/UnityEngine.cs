@@ -159,10 +159,10 @@ namespace UnityEngine
         public static Vector3 up => new Vector3(0, 1, 0);
         public static Vector3 right => new Vector3(1, 0, 0);
 
-        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
-        public Vector3 normalized => this / magnitude;
+        internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        internal Vector3 normalized => this / magnitude;
 
-        public static Vector3 Cross(Vector3 a, Vector3 b) =>
+        internal static Vector3 Cross(Vector3 a, Vector3 b) =>
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -206,7 +206,7 @@ namespace UnityEngine
 
         static float Wrap(float angle) => (angle % 360f + 360f) % 360f;
 
-        public static Quaternion LookRotation(Vector3 forward)
+        internal static Quaternion LookRotation(Vector3 forward)
         {
             var f = forward.normalized;
             var r = Vector3.Cross(Vector3.up, f).normalized;
@@ -270,7 +270,7 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1;
     }
 
-    public enum KeyCode { A = 'a', D = 'd' }
+    public enum KeyCode { A = 'a' }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
