@@ -221,7 +221,7 @@ public static class Host
     static string Describe(GameObject o)
     {
         var parts = new List<string> { o.name, o.activeSelf ? "active" : "inactive",
-            "pos " + o.transform.position, "scale " + o.transform.localScale };
+            "pos " + o.transform.position, "rot " + o.transform.eulerAngles, "scale " + o.transform.localScale };
         if (o.GetComponent<Button>() is Button button)
             parts.Add(button.interactable ? "interactable" : "not interactable");
         if (o.GetComponent<Image>()?.sprite is Sprite sprite)

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -304,7 +305,15 @@ namespace UnityEngine
         public static int GetInt(string key) => values.TryGetValue(key, out var value) ? value : 0;
         public static void SetInt(string key, int value) => values[key] = value;
         public static void DeleteAll() => values.Clear();
-        public static void Save() { }
+
+        /// <summary>The file that keeps the values between runs (the example's); null keeps them in memory only.</summary>
+        internal static string file;
+
+        public static void Save()
+        {
+            if (file != null)
+                File.WriteAllLines(file, values.Select(p => p.Key + " = " + p.Value));
+        }
     }
 
     public static class Debug
@@ -359,6 +368,18 @@ namespace UnityEngine
             Advertisements.Advertisement.Reset();
             Purchasing.UnityPurchasing.Reset();
             AndroidJavaObject.Reset();
+        }
+
+        /// <summary>Keeps the saved values in this file, as a device does: reads it now, and PlayerPrefs.Save writes it.</summary>
+        public static void KeepPrefsIn(string path)
+        {
+            PlayerPrefs.file = path;
+            if (File.Exists(path))
+                foreach (var line in File.ReadAllLines(path))
+                {
+                    var parts = line.Split(" = ");
+                    PlayerPrefs.values[parts[0]] = int.Parse(parts[1]);
+                }
         }
 
         /// <summary>Unloads the scene's objects and builds the named scene.</summary>
