@@ -233,7 +233,7 @@ public static class Host
         if (o.GetComponent<Renderer>() is Renderer renderer)
             parts.Add("colour " + renderer.material.color);
         if (o.GetComponent<AudioSource>() is AudioSource audio)
-            parts.Add((audio.isPlaying ? "playing" : "stopped") + (audio.mute ? " muted" : ""));
+            parts.Add((audio.isPlaying ? "playing" : "stopped") + (audio.mute ? " muted" : "") + ", started " + audio.starts);
         return string.Join(" | ", parts);
     }
 }

@@ -134,12 +134,12 @@ void Start ()
          if (PlayerPrefs.GetInt("whiteCubeSelected") == 0 && PlayerPrefs.GetInt("blackCubeSelected") == 0 && PlayerPrefs.GetInt("blueCubeSelected") == 0 && PlayerPrefs.GetInt("greenCubeSelected") == 0 && PlayerPrefs.GetInt("lightblueCubeSelected") == 0 && PlayerPrefs.GetInt("orangeCubeSelected") == 0 && PlayerPrefs.GetInt("pinkCubeSelected") == 0)
         {
             whiteCubeButton.SetActive(false);
-            blackCubeButton.SetActive(true);
-            blueCubeButton.SetActive(true);
-            greenCubeButton.SetActive(true);
-            lightblueCubeButton.SetActive(true);
-            orangeCubeButton.SetActive(true);
-            pinkCubeButton.SetActive(true);
+            blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+            blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+            greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+            lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+            orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+            pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
         }
 
         // The select methods write all seven keys, so at most one is 1. If several were 1, the
@@ -367,8 +367,8 @@ public void previousCube(int previousCube)
 
 /// <summary>
 /// All seven keys are written so exactly one stays 1. This colour's button is hidden because it is
-/// the current choice and the other six are shown. The other select methods follow the same
-/// pattern.
+/// the current choice, and the other six are shown where that colour is unlocked (its lock overlay
+/// hidden). The other select methods follow the same pattern.
 /// </summary>
 public void whiteCubeSelect(int whiteCubeSelect)
     {
@@ -380,12 +380,12 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 0);
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(false);
-        blackCubeButton.SetActive(true);
-        blueCubeButton.SetActive(true);
-        greenCubeButton.SetActive(true);
-        lightblueCubeButton.SetActive(true);
-        orangeCubeButton.SetActive(true);
-        pinkCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
     }
@@ -401,11 +401,11 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(true);
         blackCubeButton.SetActive(false);
-        blueCubeButton.SetActive(true);
-        greenCubeButton.SetActive(true);
-        lightblueCubeButton.SetActive(true);
-        orangeCubeButton.SetActive(true);
-        pinkCubeButton.SetActive(true);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
     }
@@ -420,12 +420,12 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 0);
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(true);
-        blackCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
         blueCubeButton.SetActive(false);
-        greenCubeButton.SetActive(true);
-        lightblueCubeButton.SetActive(true);
-        orangeCubeButton.SetActive(true);
-        pinkCubeButton.SetActive(true);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
     }
@@ -440,12 +440,12 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 0);
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(true);
-        blackCubeButton.SetActive(true);
-        blueCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
         greenCubeButton.SetActive(false);
-        lightblueCubeButton.SetActive(true);
-        orangeCubeButton.SetActive(true);
-        pinkCubeButton.SetActive(true);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
     }
@@ -460,12 +460,12 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 0);
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(true);
-        blackCubeButton.SetActive(true);
-        blueCubeButton.SetActive(true);
-        greenCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
         lightblueCubeButton.SetActive(false);
-        orangeCubeButton.SetActive(true);
-        pinkCubeButton.SetActive(true);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
 
@@ -481,12 +481,12 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 1);
         PlayerPrefs.SetInt("pinkCubeSelected", 0);
         whiteCubeButton.SetActive(true);
-        blackCubeButton.SetActive(true);
-        blueCubeButton.SetActive(true);
-        greenCubeButton.SetActive(true);
-        lightblueCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
         orangeCubeButton.SetActive(false);
-        pinkCubeButton.SetActive(true);
+        pinkCubeButton.SetActive(!PinkCubeUnlocked.activeSelf);
 
         buttonClick.Play();
 
@@ -502,11 +502,11 @@ public void whiteCubeSelect(int whiteCubeSelect)
         PlayerPrefs.SetInt("orangeCubeSelected", 0);
         PlayerPrefs.SetInt("pinkCubeSelected", 1);
         whiteCubeButton.SetActive(true);
-        blackCubeButton.SetActive(true);
-        blueCubeButton.SetActive(true);
-        greenCubeButton.SetActive(true);
-        lightblueCubeButton.SetActive(true);
-        orangeCubeButton.SetActive(true);
+        blackCubeButton.SetActive(!BlackCubeUnlocked.activeSelf);
+        blueCubeButton.SetActive(!BlueCubeUnlocked.activeSelf);
+        greenCubeButton.SetActive(!GreenCubeUnlocked.activeSelf);
+        lightblueCubeButton.SetActive(!LightBlueCubeUnlocked.activeSelf);
+        orangeCubeButton.SetActive(!OrangeCubeUnlocked.activeSelf);
         pinkCubeButton.SetActive(false);
 
         buttonClick.Play();
@@ -545,8 +545,7 @@ IEnumerator AdErrorTextShowing(float time)
     }
     /// <summary>
     /// Only Finished stores the unlock, so a skipped or failed video changes nothing. The overlay
-    /// is hidden by the next Update, but the colour's select button is shown only on the next
-    /// Start.
+    /// is hidden by the next Update, and the colour's select button is shown at once.
     /// </summary>
     void BlackCubeAd(ShowResult result)
     {
@@ -555,6 +554,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("BlackCubeUnlocked", 1);
+                blackCubeButton.SetActive(true);
                 break;
         }
     }
@@ -582,6 +582,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("BlueCubeUnlocked", 1);
+                blueCubeButton.SetActive(true);
                 break;
         }
     }
@@ -609,6 +610,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("GreenCubeUnlocked", 1);
+                greenCubeButton.SetActive(true);
                 break;
         }
     }
@@ -636,6 +638,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("LightBlueCubeUnlocked", 1);
+                lightblueCubeButton.SetActive(true);
                 break;
         }
     }
@@ -663,6 +666,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("OrangeCubeUnlocked", 1);
+                orangeCubeButton.SetActive(true);
                 break;
         }
     }
@@ -690,6 +694,7 @@ IEnumerator AdErrorTextShowing(float time)
             case ShowResult.Finished:
                 Debug.Log("The ad was successfully shown.");
                 PlayerPrefs.SetInt("PinkCubeUnlocked", 1);
+                pinkCubeButton.SetActive(true);
                 break;
         }
     }

@@ -376,7 +376,7 @@ public class Managment : MonoBehaviour
             LevelButtonText25.SetActive(false);
         }
         }
-        if (level1 == 1 && level2 == 1 && level3 == 1 && level4 == 1 && level5 == 1 && level6 == 1 && level7 == 1 && level8 == 1 && level9 == 1 && level10 == 1 && level11 == 1 && level12 == 1 && level13 == 1 && level14 == 1 && level15 == 1 && level16 == 1 && level17 == 1 && level18 == 1 && level19 == 1 && level20 == 1 && level21 == 1 && level22 == 1 && level23 == 1 && level24 == 1 && level25 == 1)
+        if (level1 == 1 && level2 == 1 && level3 == 1 && level4 == 1 && level5 == 1 && level6 == 1 && level7 == 1 && level8 == 1 && level9 == 1 && level10 == 1 && level11 == 1 && level12 == 1 && level13 == 1 && level14 == 1 && level15 == 1 && level16 == 1 && level17 == 1 && level18 == 1 && level19 == 1 && level20 == 1 && level21 == 1 && level22 == 1 && level23 == 1 && level24 == 1 && level25 == 1 && level26 == 1)
         {
             Social.ReportProgress("ACHIEVEMENT_ID_PLACEHOLDER", 100.0, (bool success) => { });
         }

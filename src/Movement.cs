@@ -204,6 +204,7 @@ public class Movement : MonoBehaviour
 
 		// Statics survive scene loads, so they must be reset here.
 		coins = 0;
+		Go = false;
 
 		// Level starts paused; something outside this class must clear Paused.
 		Paused = true;
@@ -232,8 +233,8 @@ public class Movement : MonoBehaviour
 				Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_2", 100, success => {} ); 
 		}
 
-    // Play restarts the clip, so while not moving music restarts each frame.
-    if (!Go)
+    // Play restarts a playing clip, so it is called only while the music is not playing.
+    if (!Go && !Music.isPlaying)
     {
       Music.Play();
     }

@@ -240,6 +240,7 @@ public class Movement10 : MonoBehaviour
 
 		// Statics survive scene loads, so they must be reset here.
 		coins = 0;
+		Go = false;
 
 		// Level starts paused; something outside this class must clear Paused.
 		Paused = true;
@@ -267,8 +268,8 @@ public class Movement10 : MonoBehaviour
 				Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_11", 100, success => { } );
 		}
 
-        // Play restarts the clip, so while not moving music restarts each frame.
-        if (!Go)
+        // Play restarts a playing clip, so it is called only while the music is not playing.
+        if (!Go && !Music.isPlaying)
         {
             Music.Play();
         }

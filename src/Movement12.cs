@@ -203,6 +203,7 @@ public class Movement12 : MonoBehaviour {
 		}
 		
 	coins = 0;
+	Go = false;
 	// The level starts paused with time stopped, so some other script must clear Paused before the
 	// cube can move.
 	Paused = true;
@@ -226,9 +227,9 @@ public class Movement12 : MonoBehaviour {
 		 Social.ReportProgress ("ACHIEVEMENT_ID_LEVEL_12", 100.0f, (bool success) => {});
 	}	
 		
-	// Play restarts the track from the start each frame while the cube is idle, and Pause below
-	// stops it again when paused.
-	if (Go == false)
+	// Play restarts a playing track, so it is called only while the music is not playing; Pause
+	// below stops it again when paused.
+	if (Go == false && Music.isPlaying == false)
 	{
 	Music.Play();
 	}

@@ -203,6 +203,7 @@ public class Movement13 : MonoBehaviour {
 		}
 		
 	coins = 0;
+	Go = false;
 	// The level starts paused with time stopped, so some other script must clear Paused before the
 	// cube can move.
 	Paused = true;
@@ -224,7 +225,7 @@ public class Movement13 : MonoBehaviour {
 		 Social.ReportProgress ("ACHIEVEMENT_ID_LEVEL_13", 100.0f, (bool success) => {});
 	}	
 		
-	if (Go == false)
+	if (Go == false && Music.isPlaying == false)
 	{
 	Music.Play();
 	}

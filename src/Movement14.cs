@@ -213,6 +213,7 @@ if(ForSoundButton.Music == 0){
 Music.mute = false;
 }
 coins = 0;
+Go = false;
 Paused = true;
 
 // Captured at startup and used by ResetPosition as the respawn point.
@@ -233,7 +234,7 @@ PlayerPrefs.SetInt("level15",1);
 Social.ReportProgress("ACHIEVEMENT_ID_LEVEL14", 100.0f, (bool success) => { });
 }
 
-if(Go == false){
+if(Go == false && Music.isPlaying == false){
 Music.Play();
 }
 

@@ -205,6 +205,7 @@ if(ForSoundButton.Music == 0){
 Music.mute = false;
 }
 coins = 0;
+Go = false;
 Paused = true;
 
 startPos1 = transform.position;
@@ -225,7 +226,7 @@ PlayerPrefs.SetInt("level16",1);
 Social.ReportProgress("ACHIEVEMENT_ID_LEVEL15", 100.0f, (bool success) => { });
 }
 
-if(Go == false){
+if(Go == false && Music.isPlaying == false){
 Music.Play();
 }
 

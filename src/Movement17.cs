@@ -203,6 +203,7 @@ public class Movement17 : MonoBehaviour {
 		}
 		
 		coins = 0;
+		Go = false;
 		// Level opens paused with timeScale 0 until something clears Paused.
 		Paused = true;
 		// Captured after Start, so ResetPosition returns to wherever the scene placed the cube.
@@ -223,9 +224,8 @@ public class Movement17 : MonoBehaviour {
 
 			});
 		}
-		// Play restarts the clip each frame the cube is idle, so music only runs continuously
-		// while moving.
-		if (!Go) {
+		// Play restarts a playing clip, so it is called only while the music is not playing.
+		if (!Go && !Music.isPlaying) {
 			Music.Play();
 		}
 		if (Go) {

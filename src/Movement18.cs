@@ -139,6 +139,7 @@ public class Movement18 : MonoBehaviour {
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 		// The level starts paused, so input is ignored until something outside this class clears
 		// Paused.
 		Paused = true;
@@ -159,8 +160,8 @@ public class Movement18 : MonoBehaviour {
 			});
 		}
 		//MUSIC
-		if (Go == false) {
-			// Play restarts the clip from its start each frame Go is false.
+		if (Go == false && Music.isPlaying == false) {
+			// Play restarts a playing clip, so it is called only while the music is not playing.
 			Music.Play ();
 		}
 		//MOVEMENT

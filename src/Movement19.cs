@@ -133,6 +133,7 @@ public class Movement19 : MonoBehaviour {
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 		// The level opens paused until something outside this class clears Paused.
 		Paused = true;
 		startPos1 = transform.position;
@@ -151,7 +152,7 @@ public class Movement19 : MonoBehaviour {
 			});
 		}
 		//MUSIC
-		if (Go == false) {
+		if (Go == false && Music.isPlaying == false) {
 			Music.Play ();
 		}
 		//MOVEMENT

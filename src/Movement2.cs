@@ -160,6 +160,7 @@ void Start ()
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 		// The level begins paused, and Update keeps Time.timeScale at 0 until Paused is cleared
 		// elsewhere.
 		Paused = true;
@@ -181,8 +182,8 @@ void Update ()
 		PlayerPrefs.SetInt ("level3", 1);
 		Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_LEVEL_3", 100, success => {});
 	}
-	// Play restarts the clip, so calling it each frame while stopped keeps the music at its start.
-	if (Go == false)
+	// Play restarts a playing clip, so it is called only while the music is not playing.
+	if (Go == false && Music.isPlaying == false)
 	{
 		Music.Play();
 	}

@@ -194,6 +194,7 @@ public class Movement20 : MonoBehaviour
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 		// Starts paused, so timeScale stays 0 until something clears Paused.
 		Paused = true;
 		startPos1 = transform.position;
@@ -212,7 +213,7 @@ void Update ()
 		PlayerPrefs.SetInt ("level21", 1);
 		Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_LEVEL_21", 100, success => {});
 	}
-	if (Go == false)
+	if (Go == false && Music.isPlaying == false)
 	{
 		Music.Play();
 	}

@@ -198,6 +198,7 @@ public class Movement21 : MonoBehaviour {
 			Music.mute = false;		
 		}
 		coins = 0;
+		Go = false;
 		// The level starts paused, with time frozen, until something else clears Paused.
 		Paused = true;
 		// Captured after the scene is placed, so ResetPosition returns to the authored spawn
@@ -218,9 +219,9 @@ public class Movement21 : MonoBehaviour {
 			PlayerPrefs.SetInt ("level22", 1);
 			Social.ReportProgress ("ACHIEVEMENT_ID_LEVEL_21", 100.0f, (bool success) => {});
 		}
-		// Play restarts the track every frame while the cube stands still, and the Paused check
-		// below then pauses it again.
-		if (Go == false) {
+		// Play restarts a playing track, so it is called only while the music is not playing; the
+		// Paused check below pauses it again.
+		if (Go == false && Music.isPlaying == false) {
 			Music.Play ();
 		}
 		if (Go == true) {

@@ -189,6 +189,7 @@ public class Movement23 : MonoBehaviour {
 			Music.mute = false;		
 		}
 		coins = 0;
+		Go = false;
 		// The level starts paused, with time frozen, until something else clears Paused.
 		Paused = true;
 		startPos1 = transform.position;		
@@ -207,7 +208,7 @@ public class Movement23 : MonoBehaviour {
 			PlayerPrefs.SetInt ("level24", 1);
 			Social.ReportProgress ("ACHIEVEMENT_ID_LEVEL_23", 100.0f, (bool success) => {});
 		}
-		if (Go == false) {
+		if (Go == false && Music.isPlaying == false) {
 			Music.Play ();
 		}
 		if (Go == true) {

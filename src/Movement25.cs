@@ -332,6 +332,7 @@ nextLevelButton.SetActive (false);
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 
 		Paused = true;
 
@@ -353,8 +354,8 @@ nextLevelButton.SetActive (false);
 			});
 				
 		} 
-// Play restarts the clip from the beginning, so it is called each frame while the cube is stopped.
-if (Go == false) {
+// Play restarts a playing clip, so it is called only while the cube is stopped and the music is not playing.
+if (Go == false && Music.isPlaying == false) {
 Music.Play ();
 }
 		if (Go == true) {

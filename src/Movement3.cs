@@ -167,6 +167,7 @@ public class Movement3 : MonoBehaviour {
 			Music.mute = false;
 		}
 		coins = 0;
+		Go = false;
 		Paused = true;
 		startPos1 = gameObject.transform.position;
 	}
@@ -184,7 +185,7 @@ public class Movement3 : MonoBehaviour {
 			Social.ReportProgress("ACHIEVEMENT_ID_LEVEL_4", 100.0f, (bool success) => {
 			});
 		} 
-		if (Go == false) {
+		if (Go == false && Music.isPlaying == false) {
 			Music.Play ();
 		}
 		if (Go == true) {

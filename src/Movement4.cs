@@ -300,6 +300,7 @@ public class Movement4 : MonoBehaviour
 
 
         coins = 0;
+        Go = false;
 
         // The level opens paused, and taps are ignored until Paused is cleared.
         Paused = true;
@@ -341,7 +342,7 @@ public class Movement4 : MonoBehaviour
         }
 
 
-        if (Go == false)
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
 

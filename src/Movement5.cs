@@ -291,6 +291,7 @@ public class Movement5 : MonoBehaviour
 
 
         coins = 0;
+        Go = false;
 
         // The level starts paused, and taps do nothing until Paused is cleared.
         Paused = true;
@@ -332,7 +333,7 @@ public class Movement5 : MonoBehaviour
         }
 
 
-        if (Go == false)
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
 

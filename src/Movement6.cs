@@ -300,6 +300,7 @@ public class Movement6 : MonoBehaviour
 
 
         coins = 0;
+        Go = false;
 
         // The level opens paused, and taps are ignored until Paused is cleared.
         Paused = true;
@@ -339,7 +340,7 @@ public class Movement6 : MonoBehaviour
         }
 
 
-        if (Go == false)
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
 

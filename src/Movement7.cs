@@ -263,6 +263,7 @@ public class Movement7 : MonoBehaviour {
         }
 
         coins = 0;
+        Go = false;
 
 
         // The level starts paused, so nothing moves until something outside this script clears
@@ -306,9 +307,8 @@ public class Movement7 : MonoBehaviour {
 
 
 
-        // Play restarts the clip from the beginning, so while stopped this rewinds the music every
-        // frame.
-        if (Go == false)
+        // Play restarts a playing clip, so it is called only while the music is not playing.
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
         }

@@ -246,6 +246,7 @@ public class Movement8 : MonoBehaviour {
         }
 
         coins = 0;
+        Go = false;
 
 
         // The level begins paused until something outside this script clears the flag.
@@ -284,8 +285,8 @@ public class Movement8 : MonoBehaviour {
 
 
 
-        // Calling Play again while stopped restarts the music from the start each frame.
-        if (Go == false)
+        // Play restarts a playing clip, so it is called only while the music is not playing.
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
         }

@@ -232,6 +232,7 @@ public class Movement9 : MonoBehaviour {
         }
 
         coins = 0;
+        Go = false;
 
 
         // The level starts frozen until something outside this script clears Paused.
@@ -270,8 +271,8 @@ public class Movement9 : MonoBehaviour {
 
 
 
-        // While stopped, Play rewinds the music every frame.
-        if (Go == false)
+        // Play restarts a playing clip, so it is called only while the music is not playing.
+        if (Go == false && Music.isPlaying == false)
         {
             Music.Play();
         }

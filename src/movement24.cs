@@ -242,6 +242,7 @@ public class Movement24 : MonoBehaviour {
 			Music.mute = false;
 		}
 		coins = 0; 
+		Go = false;
 		// Freezes time from the first frame so nothing moves before the player unpauses.
 		Paused = true;
 		// Taken after any scene placement, so a restart returns the cube here.
@@ -262,9 +263,9 @@ public class Movement24 : MonoBehaviour {
 			Social.ReportProgress ("ACHIEVEMENT_ID_LEVEL_24", 100, (bool success) => {
 			});	
 		}
-		if (Go == false) 
+		if (Go == false && Music.isPlaying == false) 
 		{
-			// Called every frame while stopped.
+			// Called while stopped and the music is not playing.
 			Music.Play ();
 		}
 		if (Go == true) {

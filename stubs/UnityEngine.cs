@@ -124,9 +124,26 @@ namespace UnityEngine
     {
         public bool mute;
         public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Pause() => isPlaying = false;
-        public void UnPause() => isPlaying = true;
+        bool paused;
+        /// <summary>How often the clip began from its start; the host shows it.</summary>
+        public int starts { get; private set; }
+        // As in Unity, Play restarts a playing clip and resumes a paused one.
+        public void Play()
+        {
+            if (!paused) starts++;
+            paused = false;
+            isPlaying = true;
+        }
+        public void Pause()
+        {
+            paused |= isPlaying;
+            isPlaying = false;
+        }
+        public void UnPause()
+        {
+            isPlaying |= paused;
+            paused = false;
+        }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -30,6 +30,15 @@ public class LevelTests
         Game.Run("hit Coin1", "hit Wall3", "frames 1");
         Assert.Equal(0, cube.position.magnitude, 3);
         Assert.True(Game.Object("Coin1").activeSelf);
+        // The cube stands, and the music plays on from its one start on the first frame.
+        Game.Run("frames 3");
+        Assert.Equal(1, Game.Get<AudioSource>("Music").starts);
+
+        // Left while the cube moves and opened again, the level starts with the cube standing.
+        Game.Run("key a", "frames 1", "click StartNextLevel.beta", "frames 1", "click LoadLevel.level2", "frames 2",
+            "click PauseMenu.Resume", "frames 3");
+        cube = Game.Object("Cube").transform;
+        Assert.Equal(0, cube.position.magnitude, 3);
 
         Game.Run("hit Coin1", "hit Coin2", "hit Coin3", "frames 1");
         Assert.Equal(0, Game.Pref("level3"));

@@ -121,6 +121,11 @@ public class MenuTests
         PlayerPrefs.SetInt("PaidUnlockAll", 1);
         Engine.Load("SelectLevel");
         Game.Run("frames 1");
+        // level25 only opens the last level; level26 marks it completed.
+        Assert.False(Social.Achievements.ContainsKey("ACHIEVEMENT_ID_PLACEHOLDER"));
+        PlayerPrefs.SetInt("level26", 1);
+        Engine.Load("SelectLevel");
+        Game.Run("frames 1");
         Assert.Equal(100, Social.Achievements["ACHIEVEMENT_ID_PLACEHOLDER"]);
         Assert.False(Game.Object("UnlockLevelsButton").activeSelf);
 

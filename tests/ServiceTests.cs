@@ -11,8 +11,11 @@ public class ServiceTests
     public void ColourPickerBrowsesWrapsAndSavesTheChoice()
     {
         Game.Open("ChangeCube");
+        PlayerPrefs.SetInt("OrangeCubeUnlocked", 1);
         Game.Run("frames 1");
         Assert.False(Game.Object("whiteCubeButton").activeSelf);
+        Assert.True(Game.Object("orangeCubeButton").activeSelf);
+        Assert.False(Game.Object("blackCubeButton").activeSelf);
         Game.Run("click ChangeCubeColour.nextCube", "frames 1");
         Assert.Equal((Color)new Color32(0, 0, 0, 255), ShownColour());
         Assert.True(Game.Object("blackCube").activeSelf);
@@ -28,6 +31,7 @@ public class ServiceTests
         Assert.Equal(0, Game.Pref("whiteCubeSelected"));
         Assert.False(Game.Object("orangeCubeButton").activeSelf);
         Assert.True(Game.Object("whiteCubeButton").activeSelf);
+        Assert.False(Game.Object("blackCubeButton").activeSelf);
     }
 
     [Fact]
@@ -35,7 +39,10 @@ public class ServiceTests
     {
         Game.Open("ChangeCube");
         Game.Run("frames 1");
-        var output = Game.Run("click ChangeCubeColour.greenCubeUnlock", "frames 1");
+        Assert.False(Game.Object("greenCubeButton").activeSelf);
+        var output = Game.Run("click ChangeCubeColour.greenCubeUnlock");
+        Assert.True(Game.Object("greenCubeButton").activeSelf);
+        output += Game.Run("frames 1");
         Assert.Contains("ad shown: rewardedVideo", output);
         Assert.Equal(1, Game.Pref("GreenCubeUnlocked"));
         Assert.False(Game.Object("GreenCubeUnlocked").activeSelf);
