@@ -513,12 +513,11 @@ public void whiteCubeSelect(int whiteCubeSelect)
     }
 
 /// <summary>
-/// The time argument is ignored, and the wait is always 1.5 seconds before the error text is
-/// hidden.
+/// Waits time seconds (1.5 from every caller) before the error text is hidden.
 /// </summary>
 IEnumerator AdErrorTextShowing(float time)
     {
-        yield return new WaitForSeconds(1.5f);
+        yield return new WaitForSeconds(time);
         AdErrorText.SetActive(false);
     }
 
